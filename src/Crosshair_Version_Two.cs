@@ -19,7 +19,7 @@ internal sealed class _SmallBasicProgram
 
 	private static Primitive y_fire;
 
-	internal static void _Main()
+	internal static void Main()
 	{
 		SmallBasicApplication.BeginProgram();
 		GraphicsWindow.Title = "Crosshair";
